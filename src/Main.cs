@@ -371,7 +371,7 @@ namespace Firebolt
                 }
 
                 // Checked rows are taken out of the list after the move pass.
-                foreach (ListViewItem item in DuplicateFileListBox.Items)
+                foreach (ListViewItem item in new System.Collections.ArrayList(DuplicateFileListBox.Items))
                 {
                     if (item.Checked) item.Remove();
                 }
@@ -418,7 +418,7 @@ namespace Firebolt
                     catch (Exception X) { ErrorBox(X); }
                 }
 
-                foreach (ListViewItem item in DuplicateFileListBox.Items)
+                foreach (ListViewItem item in new System.Collections.ArrayList(DuplicateFileListBox.Items))
                 {
                     if (item.Checked) item.Remove();
                 }
@@ -931,6 +931,7 @@ namespace Firebolt
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
+            Font = new Font("Segoe UI", 9F);
             ClientSize = new Size(660, 608);
             Controls.Add(MoveButton);
             Controls.Add(QuarantineBrowseButton);

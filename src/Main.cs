@@ -74,8 +74,9 @@ namespace Firebolt
         {
             try
             {
-                FileStream fs = new(f, FileMode.Open, FileAccess.Read);
-                var hash = MD5.Create().ComputeHash(fs);
+                using FileStream fs = new(f, FileMode.Open, FileAccess.Read);
+                using var md5 = MD5.Create();
+                var hash = md5.ComputeHash(fs);
                 fs.Close();
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < hash.Length; ++i)
@@ -141,7 +142,7 @@ namespace Firebolt
         /// the entry's own match brings it to 0 and any second match adds the row for index i.
         /// Setting last to h then skips further matches, because every later j equals h. Example:
         /// hashes [A, B, A] give rows for index 0 and index 2, and none for B. The cost grows with
-        /// the square of the file count.
+        /// the square of the file count. Files that gave "ERROR" are never listed.
         /// </summary>
         void FindDuplicates()
         {
@@ -154,7 +155,7 @@ namespace Firebolt
                 int c = -1;
                 foreach (var j in Data.HashList)
                 {
-                    if (h == j)
+                    if (h == j && h != "ERROR")
                     {
                         ++c;
                         if (c > 0 && j != last)
@@ -280,7 +281,7 @@ namespace Firebolt
                 {
                     try
                     {
-                        System.IO.StreamWriter f = new(SaveDialog.FileName);
+                        using System.IO.StreamWriter f = new(SaveDialog.FileName);
                         foreach (ListViewItem item in FileListBox.Items)
                         {
                             string S = "";
@@ -310,7 +311,7 @@ namespace Firebolt
                 {
                     try
                     {
-                        System.IO.StreamWriter f = new(SaveDialog.FileName);
+                        using System.IO.StreamWriter f = new(SaveDialog.FileName);
                         foreach (ListViewItem item in DuplicateFileListBox.Items)
                         {
                             string S = "";
@@ -370,10 +371,11 @@ namespace Firebolt
                     catch (Exception X) { ErrorBox(X); }
                 }
 
-                // Checked rows are taken out of the list after the move pass.
+                // Checked rows whose file has left its place are taken out of the list after the
+                // move pass.
                 foreach (ListViewItem item in new System.Collections.ArrayList(DuplicateFileListBox.Items))
                 {
-                    if (item.Checked) item.Remove();
+                    if (item.Checked && !File.Exists(item.SubItems[2].Text.TrimEnd())) item.Remove();
                 }
 
                 DuplicateFileListBox.Refresh();
@@ -420,7 +422,7 @@ namespace Firebolt
 
                 foreach (ListViewItem item in new System.Collections.ArrayList(DuplicateFileListBox.Items))
                 {
-                    if (item.Checked) item.Remove();
+                    if (item.Checked && !File.Exists(item.SubItems[2].Text.TrimEnd())) item.Remove();
                 }
 
                 DuplicateFileListBox.Refresh();

@@ -48,17 +48,17 @@ namespace Firebolt.Tests
         }
 
         [Fact]
-        public void ScanMarksAnUnreadableFileAsError()
+        public void ScanMarksUnreadableFilesAsErrorAndNotAsDuplicates()
         {
             var dir = Window.MakeFolder();
-            Process.Start("ln", "-s missing \"" + Path.Combine(dir, "dangling") + "\"").WaitForExit();
+            foreach (var name in new[] { "dangling", "dangling 2" }) Process.Start("ln", "-s missing \"" + Path.Combine(dir, name) + "\"").WaitForExit();
             using var m = Window.Open();
             m.Browse("BrowseButton", "BaseDirBrowseDialog", dir);
-            var boxes = Window.Answer("OK");
+            var boxes = Window.Answer("OK", times: 2);
             m.Press("StartButton");
-            Assert.Equal(new[] { "Error" }, boxes);
+            Assert.Equal(new[] { "Error", "Error" }, boxes);
             Assert.Equal("ERROR", m.List("FileListBox").Row(Path.Combine(dir, "dangling")).SubItems[0].Text);
-            Assert.Equal("Done. Checked 6 files; found 4 duplicate files.", m.Status());
+            Assert.Equal("Done. Checked 7 files; found 4 duplicate files.", m.Status());
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace Firebolt.Tests
         /// Presses the button of the next modal form that has it, after typing fileName into a
         /// file dialog's name box. Returns the titles of the forms it answered.
         /// </summary>
-        internal static List<string> Answer(string button, string fileName = null)
+        internal static List<string> Answer(string button, string fileName = null, int times = 1)
         {
             List<string> answered = new();
             Timer t = new() { Interval = 50 };
@@ -44,7 +44,7 @@ namespace Firebolt.Tests
                     if (b == null) continue;
                     if (fileName != null) f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                     answered.Add(f.Text);
-                    t.Stop();
+                    if (answered.Count == times) t.Stop();
                     b.PerformClick();
                     return;
                 }

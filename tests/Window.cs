@@ -29,8 +29,8 @@ namespace Firebolt.Tests
         internal static string Status(this Main m) { return ((StatusStrip)m.Controls["StatusBar"]).Items["Status"].Text; }
 
         /// <summary>
-        /// Presses the button of the next modal form that has it, after typing fileName into a
-        /// file dialog's name box. Returns the titles of the forms it answered.
+        /// Presses the button of each of the next `times` modal forms that have it, after typing
+        /// fileName into a file dialog's name box. Returns the titles of the forms it answered.
         /// </summary>
         internal static List<string> Answer(string button, string fileName = null, int times = 1)
         {

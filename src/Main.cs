@@ -126,9 +126,8 @@ namespace Firebolt
             {
                 W.Progress.Increment(1);
                 W.ActionLabel.Text = Path.GetFileName(f); W.Refresh();
-                var fl = f;
-                Data.FileList.Add(fl);
-                Data.HashList.Add(HashFile(fl));
+                Data.FileList.Add(f);
+                Data.HashList.Add(HashFile(f));
                 ++Data.FileCounter;
             }
             W.Close();

@@ -182,7 +182,6 @@ namespace Firebolt
         /// </summary>
         void ColorizeDuplicateList()
         {
-            int g = 0;
             string l = "";
             foreach (ListViewItem item in DuplicateFileListBox.Items)
             {
@@ -192,9 +191,8 @@ namespace Firebolt
                     Data.NextColor();
                     l = item.SubItems[0].Text;
                     item.BackColor = Data.GroupColor;
-                    ++g;
                 }
-                else { item.BackColor = Data.GroupColor; ++g; }
+                else { item.BackColor = Data.GroupColor; }
             }
         }
 

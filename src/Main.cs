@@ -182,14 +182,14 @@ namespace Firebolt
         /// </summary>
         void ColorizeDuplicateList()
         {
-            string l = "";
+            string lastHash = "";
             foreach (ListViewItem item in DuplicateFileListBox.Items)
             {
                 // A change in the hash text starts a new group.
-                if (item.SubItems[0].Text != l)
+                if (item.SubItems[0].Text != lastHash)
                 {
                     Data.NextColor();
-                    l = item.SubItems[0].Text;
+                    lastHash = item.SubItems[0].Text;
                     item.BackColor = Data.GroupColor;
                 }
                 else { item.BackColor = Data.GroupColor; }

@@ -630,7 +630,7 @@ namespace Firebolt
             // DuplicateFileBoxContextMenu
             // 
             DuplicateFileBoxContextMenu.Items.AddRange(new ToolStripItem[] { showInFolderToolStripMenuItem, toolStripSeparator1, copyPathToolStripMenuItem, copyHashToolStripMenuItem, copyLineToolStripMenuItem });
-            DuplicateFileBoxContextMenu.Name = "FileBoxContextMenu";
+            DuplicateFileBoxContextMenu.Name = "DuplicateFileBoxContextMenu";
             DuplicateFileBoxContextMenu.Size = new Size(153, 98);
             // 
             // showInFolderToolStripMenuItem

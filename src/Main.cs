@@ -278,7 +278,7 @@ namespace Firebolt
                 {
                     try
                     {
-                        using System.IO.StreamWriter f = new(SaveDialog.FileName);
+                        using StreamWriter f = new(SaveDialog.FileName);
                         foreach (ListViewItem item in FileListBox.Items)
                         {
                             string S = "";
@@ -308,7 +308,7 @@ namespace Firebolt
                 {
                     try
                     {
-                        using System.IO.StreamWriter f = new(SaveDialog.FileName);
+                        using StreamWriter f = new(SaveDialog.FileName);
                         foreach (ListViewItem item in DuplicateFileListBox.Items)
                         {
                             string S = "";
@@ -364,7 +364,7 @@ namespace Firebolt
                 int count = 0;
                 foreach (var Q in Data.DeleteList)
                 {
-                    try { System.IO.File.Move(Q, QuarantineDirBox.Text + "\\" + ChangeFileName(Q)); ++count; }
+                    try { File.Move(Q, QuarantineDirBox.Text + "\\" + ChangeFileName(Q)); ++count; }
                     catch (Exception X) { ErrorBox(X); }
                 }
 
